@@ -318,6 +318,10 @@ namespace A3Launcher
                 this.cmbMonitor.SelectedIndex = iTemp;
             }
 
+            uint screenRes = (uint)this.clsINI.GetInteger("A3OptionsEx", "ScreenRes", 0);
+            Resolution.SelectedResolution.width = screenRes >> 16;
+            Resolution.SelectedResolution.height = screenRes & 0xFFFF;
+
             this._loading = false;
 
             string deviceName = this.cmbMonitor.SelectedIndex >= 0 && this.cmbMonitor.SelectedIndex < this._monitorDeviceNames.Count
