@@ -1,3 +1,4 @@
+using A3Launcher;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
