@@ -1177,6 +1177,7 @@ namespace NorbeRex
             {
                 Interaction.MsgBox("Setup.ini file is not found. Cannot Continue.", Microsoft.VisualBasic.MsgBoxStyle.Critical, null);
                 Close();
+                return;
             }
 
             clsINI = new IniFile(Application.StartupPath + @"\setup.ini");
@@ -1281,15 +1282,15 @@ namespace NorbeRex
                 }
             };
             {
-                byte _cmbMonitor = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
-                if (_cmbMonitor < cmbMonitor.Items.Count)
+                int _cmbMonitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
+                if (_cmbMonitor >= 0 && _cmbMonitor < cmbMonitor.Items.Count)
                 {
                     this.cmbMonitor.SelectedIndex = _cmbMonitor;
                 }
             };
             {
-                byte _cmbRenderer = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
-                if (_cmbRenderer < cmbRenderer.Items.Count)
+                int _cmbRenderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
+                if (_cmbRenderer >= 0 && _cmbRenderer < cmbRenderer.Items.Count)
                 {
                     this.cmbRenderer.SelectedIndex = _cmbRenderer;
                 }
