@@ -125,7 +125,7 @@ namespace A3Launcher
             if (e.Button == MouseButtons.Left)
             {
                 frmSettings.ReleaseCapture();
-                frmSettings.SendMessage(this.Handle.ToInt32(), 161, 2, 0);
+                frmSettings.SendMessage(this.Handle.ToInt32(), WM_NCLBUTTONDOWN, HTCAPTION, 0);
             }
         }
 
