@@ -1183,8 +1183,8 @@ namespace NorbeRex
             clsINI = new IniFile(Application.StartupPath + @"\setup.ini");
 
             {
-                byte _Opt_Model_Low = Conversions.ToByte(clsINI.GetString("A3Options", "TI_Model_On_Off", Conversions.ToString(1)));
-                if (_Opt_Model_Low == 0)
+                byte modelDetail = Conversions.ToByte(clsINI.GetString("A3Options", "TI_Model_On_Off", Conversions.ToString(1)));
+                if (modelDetail == 0)
                 {
                     this.Opt_Model_Low.Checked = true;
                 }
@@ -1194,8 +1194,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _Opt_Shadow_OFF = Conversions.ToByte(clsINI.GetString("A3Options", "Show_Shadow_On_Off", Conversions.ToString(1)));
-                if (_Opt_Shadow_OFF == 0)
+                byte shadows = Conversions.ToByte(clsINI.GetString("A3Options", "Show_Shadow_On_Off", Conversions.ToString(1)));
+                if (shadows == 0)
                 {
                     this.Opt_Shadow_OFF.Checked = true;
                 }
@@ -1205,8 +1205,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _Opt_Texture_Low = Conversions.ToByte(clsINI.GetString("A3Options", "Detail_Texture_On_Off", Conversions.ToString(1)));
-                if (_Opt_Texture_Low == 0)
+                byte textureDetail = Conversions.ToByte(clsINI.GetString("A3Options", "Detail_Texture_On_Off", Conversions.ToString(1)));
+                if (textureDetail == 0)
                 {
                     this.Opt_Texture_Low.Checked = true;
                 }
@@ -1216,8 +1216,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _Opt_Color_16Bit = Conversions.ToByte(clsINI.GetString("A3Options", "Color_Depth", Conversions.ToString(1)));
-                if (_Opt_Color_16Bit == 0)
+                byte colorDepth = Conversions.ToByte(clsINI.GetString("A3Options", "Color_Depth", Conversions.ToString(1)));
+                if (colorDepth == 0)
                 {
                     this.Opt_Color_16Bit.Checked = true;
                 }
@@ -1227,8 +1227,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _Opt_Map_Low = Conversions.ToByte(clsINI.GetString("A3Options", "Filter", Conversions.ToString(1)));
-                if (_Opt_Map_Low == 0)
+                byte mapFiltering = Conversions.ToByte(clsINI.GetString("A3Options", "Filter", Conversions.ToString(1)));
+                if (mapFiltering == 0)
                 {
                     this.Opt_Map_Low.Checked = true;
                 }
@@ -1238,8 +1238,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _chk_SpecialArmor = Conversions.ToByte(clsINI.GetString("A3Options", "Dx6_Device", Conversions.ToString(1)));
-                if (_chk_SpecialArmor == 0)
+                byte specialArmor = Conversions.ToByte(clsINI.GetString("A3Options", "Dx6_Device", Conversions.ToString(1)));
+                if (specialArmor == 0)
                 {
                     this.chk_SpecialArmor.Checked = false;
                 }
@@ -1249,8 +1249,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _chk_Vsync = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Vsync", Conversions.ToString(0)));
-                if (_chk_Vsync == 0)
+                byte vsync = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Vsync", Conversions.ToString(0)));
+                if (vsync == 0)
                 {
                     this.chk_Vsync.Checked = false;
                 }
@@ -1260,8 +1260,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _chk_Aniso = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Aniso", Conversions.ToString(1)));
-                if (_chk_Aniso == 0)
+                byte aniso = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Aniso", Conversions.ToString(1)));
+                if (aniso == 0)
                 {
                     this.chk_Aniso.Checked = false;
                 }
@@ -1271,8 +1271,8 @@ namespace NorbeRex
                 }
             };
             {
-                byte _chkAA = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "AA", Conversions.ToString(1)));
-                if (_chkAA == 0)
+                byte antiAliasing = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "AA", Conversions.ToString(1)));
+                if (antiAliasing == 0)
                 {
                     this.chkAA.Checked = false;
                 }
@@ -1282,17 +1282,17 @@ namespace NorbeRex
                 }
             };
             {
-                int _cmbMonitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
-                if (_cmbMonitor >= 0 && _cmbMonitor < cmbMonitor.Items.Count)
+                int monitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
+                if (monitor >= 0 && monitor < cmbMonitor.Items.Count)
                 {
-                    this.cmbMonitor.SelectedIndex = _cmbMonitor;
+                    this.cmbMonitor.SelectedIndex = monitor;
                 }
             };
             {
-                int _cmbRenderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
-                if (_cmbRenderer >= 0 && _cmbRenderer < cmbRenderer.Items.Count)
+                int renderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
+                if (renderer >= 0 && renderer < cmbRenderer.Items.Count)
                 {
-                    this.cmbRenderer.SelectedIndex = _cmbRenderer;
+                    this.cmbRenderer.SelectedIndex = renderer;
                 }
             };
         }
