@@ -1192,7 +1192,7 @@ namespace NorbeRex
                 {
                     this.Opt_Model_High.Checked = true;
                 }
-            };
+            }
             {
                 byte shadows = Conversions.ToByte(clsINI.GetString("A3Options", "Show_Shadow_On_Off", Conversions.ToString(1)));
                 if (shadows == 0)
@@ -1203,7 +1203,7 @@ namespace NorbeRex
                 {
                     this.Opt_Shadow_ON.Checked = true;
                 }
-            };
+            }
             {
                 byte textureDetail = Conversions.ToByte(clsINI.GetString("A3Options", "Detail_Texture_On_Off", Conversions.ToString(1)));
                 if (textureDetail == 0)
@@ -1214,7 +1214,7 @@ namespace NorbeRex
                 {
                     this.Opt_Texture_High.Checked = true;
                 }
-            };
+            }
             {
                 byte colorDepth = Conversions.ToByte(clsINI.GetString("A3Options", "Color_Depth", Conversions.ToString(1)));
                 if (colorDepth == 0)
@@ -1225,7 +1225,7 @@ namespace NorbeRex
                 {
                     this.Opt_Color_32Bit.Checked = true;
                 }
-            };
+            }
             {
                 byte mapFiltering = Conversions.ToByte(clsINI.GetString("A3Options", "Filter", Conversions.ToString(1)));
                 if (mapFiltering == 0)
@@ -1236,7 +1236,7 @@ namespace NorbeRex
                 {
                     this.Opt_Map_High.Checked = true;
                 }
-            };
+            }
             {
                 byte specialArmor = Conversions.ToByte(clsINI.GetString("A3Options", "Dx6_Device", Conversions.ToString(1)));
                 if (specialArmor == 0)
@@ -1247,7 +1247,7 @@ namespace NorbeRex
                 {
                     this.chk_SpecialArmor.Checked = true;
                 }
-            };
+            }
             {
                 byte vsync = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Vsync", Conversions.ToString(0)));
                 if (vsync == 0)
@@ -1258,7 +1258,7 @@ namespace NorbeRex
                 {
                     this.chk_Vsync.Checked = true;
                 }
-            };
+            }
             {
                 byte aniso = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Aniso", Conversions.ToString(1)));
                 if (aniso == 0)
@@ -1269,7 +1269,7 @@ namespace NorbeRex
                 {
                     this.chk_Aniso.Checked = true;
                 }
-            };
+            }
             {
                 byte antiAliasing = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "AA", Conversions.ToString(1)));
                 if (antiAliasing == 0)
@@ -1280,21 +1280,21 @@ namespace NorbeRex
                 {
                     this.chkAA.Checked = true;
                 }
-            };
+            }
             {
                 int monitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
                 if (monitor >= 0 && monitor < cmbMonitor.Items.Count)
                 {
                     this.cmbMonitor.SelectedIndex = monitor;
                 }
-            };
+            }
             {
                 int renderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
                 if (renderer >= 0 && renderer < cmbRenderer.Items.Count)
                 {
                     this.cmbRenderer.SelectedIndex = renderer;
                 }
-            };
+            }
         }
 
         private void cmdApply_Click(object sender, EventArgs e)
