@@ -157,7 +157,7 @@ namespace NorbeRex
             _cmdApply.BackColor = Color.FromArgb(35, 54, 84);
             _cmdApply.FlatAppearance.BorderColor = Color.FromArgb(35, 54, 84);
             _cmdApply.FlatAppearance.BorderSize = 0;
-            _cmdApply.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _cmdApply.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _cmdApply.ForeColor = Color.White;
             _cmdApply.Location = new System.Drawing.Point(78, 349);
             _cmdApply.Name = "cmdApply";
@@ -171,7 +171,7 @@ namespace NorbeRex
             _cmdCancel.BackColor = Color.FromArgb(35, 54, 84);
             _cmdCancel.FlatAppearance.BorderColor = Color.FromArgb(35, 54, 84);
             _cmdCancel.FlatAppearance.BorderSize = 0;
-            _cmdCancel.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _cmdCancel.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _cmdCancel.ForeColor = Color.White;
             _cmdCancel.Location = new System.Drawing.Point(275, 349);
             _cmdCancel.Name = "cmdCancel";
@@ -185,7 +185,7 @@ namespace NorbeRex
             _GroupBox1.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox1.Controls.Add(_Opt_Model_Low);
             _GroupBox1.Controls.Add(_Opt_Model_High);
-            _GroupBox1.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox1.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox1.ForeColor = Color.White;
             _GroupBox1.Location = new System.Drawing.Point(15, 39);
             _GroupBox1.Name = "GroupBox1";
@@ -221,7 +221,7 @@ namespace NorbeRex
             _GroupBox2.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox2.Controls.Add(_Opt_Color_16Bit);
             _GroupBox2.Controls.Add(_Opt_Color_32Bit);
-            _GroupBox2.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox2.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox2.ForeColor = Color.White;
             _GroupBox2.Location = new System.Drawing.Point(15, 95);
             _GroupBox2.Name = "GroupBox2";
@@ -257,7 +257,7 @@ namespace NorbeRex
             _GroupBox3.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox3.Controls.Add(_Opt_Texture_Low);
             _GroupBox3.Controls.Add(_Opt_Texture_High);
-            _GroupBox3.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox3.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox3.ForeColor = Color.White;
             _GroupBox3.Location = new System.Drawing.Point(223, 95);
             _GroupBox3.Name = "GroupBox3";
@@ -293,7 +293,7 @@ namespace NorbeRex
             _GroupBox4.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox4.Controls.Add(_Opt_Map_Low);
             _GroupBox4.Controls.Add(_Opt_Map_High);
-            _GroupBox4.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox4.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox4.ForeColor = Color.White;
             _GroupBox4.Location = new System.Drawing.Point(15, 151);
             _GroupBox4.Name = "GroupBox4";
@@ -329,7 +329,7 @@ namespace NorbeRex
             _GroupBox5.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox5.Controls.Add(_Opt_Shadow_ON);
             _GroupBox5.Controls.Add(_Opt_Shadow_OFF);
-            _GroupBox5.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox5.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox5.ForeColor = Color.White;
             _GroupBox5.Location = new System.Drawing.Point(223, 151);
             _GroupBox5.Name = "GroupBox5";
@@ -365,7 +365,7 @@ namespace NorbeRex
             _GroupBox6.BackColor = Color.FromArgb(35, 54, 84);
             _GroupBox6.Controls.Add(_Opt_Preset_AllLow);
             _GroupBox6.Controls.Add(_Opt_Preset_AllHigh);
-            _GroupBox6.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox6.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox6.ForeColor = Color.Red;
             _GroupBox6.Location = new System.Drawing.Point(223, 39);
             _GroupBox6.Name = "GroupBox6";
@@ -409,7 +409,7 @@ namespace NorbeRex
             _GroupBox7.Controls.Add(_chk_SpecialArmor);
             _GroupBox7.Controls.Add(_Label1);
             _GroupBox7.Controls.Add(_cmbResolution);
-            _GroupBox7.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _GroupBox7.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _GroupBox7.ForeColor = Color.White;
             _GroupBox7.Location = new System.Drawing.Point(15, 205);
             _GroupBox7.Name = "GroupBox7";
@@ -422,7 +422,7 @@ namespace NorbeRex
             // 
             _chk_Aniso.AutoSize = true;
             _chk_Aniso.BackColor = Color.FromArgb(35, 54, 84);
-            _chk_Aniso.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _chk_Aniso.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _chk_Aniso.ForeColor = Color.White;
             _chk_Aniso.Location = new System.Drawing.Point(254, 107);
             _chk_Aniso.Name = "chk_Aniso";
@@ -435,7 +435,7 @@ namespace NorbeRex
             // 
             _chk_Vsync.AutoSize = true;
             _chk_Vsync.BackColor = Color.FromArgb(35, 54, 84);
-            _chk_Vsync.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _chk_Vsync.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _chk_Vsync.ForeColor = Color.White;
             _chk_Vsync.Location = new System.Drawing.Point(18, 107);
             _chk_Vsync.Name = "chk_Vsync";
@@ -448,7 +448,7 @@ namespace NorbeRex
             // 
             _chk_SpecialArmor.AutoSize = true;
             _chk_SpecialArmor.BackColor = Color.FromArgb(35, 54, 84);
-            _chk_SpecialArmor.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _chk_SpecialArmor.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _chk_SpecialArmor.ForeColor = Color.White;
             _chk_SpecialArmor.Location = new System.Drawing.Point(18, 83);
             _chk_SpecialArmor.Name = "chk_SpecialArmor";
@@ -479,7 +479,7 @@ namespace NorbeRex
             // 
             _chkAA.AutoSize = true;
             _chkAA.BackColor = Color.FromArgb(35, 54, 84);
-            _chkAA.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+            _chkAA.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             _chkAA.ForeColor = Color.White;
             _chkAA.Location = new System.Drawing.Point(254, 83);
             _chkAA.Name = "chkAA";
