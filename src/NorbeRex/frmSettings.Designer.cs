@@ -1183,7 +1183,7 @@ namespace NorbeRex
             clsINI = new IniFile(Application.StartupPath + @"\setup.ini");
 
             {
-                byte modelDetail = Conversions.ToByte(clsINI.GetString("A3Options", "TI_Model_On_Off", Conversions.ToString(1)));
+                byte modelDetail = Conversions.ToByte(clsINI.GetString("A3Options", "TI_Model_On_Off", "1"));
                 if (modelDetail == 0)
                 {
                     this.Opt_Model_Low.Checked = true;
@@ -1194,7 +1194,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte shadows = Conversions.ToByte(clsINI.GetString("A3Options", "Show_Shadow_On_Off", Conversions.ToString(1)));
+                byte shadows = Conversions.ToByte(clsINI.GetString("A3Options", "Show_Shadow_On_Off", "1"));
                 if (shadows == 0)
                 {
                     this.Opt_Shadow_OFF.Checked = true;
@@ -1205,7 +1205,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte textureDetail = Conversions.ToByte(clsINI.GetString("A3Options", "Detail_Texture_On_Off", Conversions.ToString(1)));
+                byte textureDetail = Conversions.ToByte(clsINI.GetString("A3Options", "Detail_Texture_On_Off", "1"));
                 if (textureDetail == 0)
                 {
                     this.Opt_Texture_Low.Checked = true;
@@ -1216,7 +1216,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte colorDepth = Conversions.ToByte(clsINI.GetString("A3Options", "Color_Depth", Conversions.ToString(1)));
+                byte colorDepth = Conversions.ToByte(clsINI.GetString("A3Options", "Color_Depth", "1"));
                 if (colorDepth == 0)
                 {
                     this.Opt_Color_16Bit.Checked = true;
@@ -1227,7 +1227,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte mapFiltering = Conversions.ToByte(clsINI.GetString("A3Options", "Filter", Conversions.ToString(1)));
+                byte mapFiltering = Conversions.ToByte(clsINI.GetString("A3Options", "Filter", "1"));
                 if (mapFiltering == 0)
                 {
                     this.Opt_Map_Low.Checked = true;
@@ -1238,7 +1238,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte specialArmor = Conversions.ToByte(clsINI.GetString("A3Options", "Dx6_Device", Conversions.ToString(1)));
+                byte specialArmor = Conversions.ToByte(clsINI.GetString("A3Options", "Dx6_Device", "1"));
                 if (specialArmor == 0)
                 {
                     this.chk_SpecialArmor.Checked = false;
@@ -1249,7 +1249,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte vsync = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Vsync", Conversions.ToString(0)));
+                byte vsync = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Vsync", "0"));
                 if (vsync == 0)
                 {
                     this.chk_Vsync.Checked = false;
@@ -1260,7 +1260,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte aniso = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Aniso", Conversions.ToString(1)));
+                byte aniso = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "Aniso", "1"));
                 if (aniso == 0)
                 {
                     this.chk_Aniso.Checked = false;
@@ -1271,7 +1271,7 @@ namespace NorbeRex
                 }
             }
             {
-                byte antiAliasing = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "AA", Conversions.ToString(1)));
+                byte antiAliasing = Conversions.ToByte(clsINI.GetString("A3OptionsEx", "AA", "1"));
                 if (antiAliasing == 0)
                 {
                     this.chkAA.Checked = false;
@@ -1282,14 +1282,14 @@ namespace NorbeRex
                 }
             }
             {
-                int monitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", Conversions.ToString(0)));
+                int monitor = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Monitor", "0"));
                 if (monitor >= 0 && monitor < cmbMonitor.Items.Count)
                 {
                     this.cmbMonitor.SelectedIndex = monitor;
                 }
             }
             {
-                int renderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", Conversions.ToString(0)));
+                int renderer = Conversions.ToInteger(clsINI.GetString("A3OptionsEx", "Renderer", "0"));
                 if (renderer >= 0 && renderer < cmbRenderer.Items.Count)
                 {
                     this.cmbRenderer.SelectedIndex = renderer;
